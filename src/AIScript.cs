@@ -18,11 +18,12 @@ public class AIScript : MonoBehaviour
 	}
 
 	/// <summary>
-	/// PlayerEx is only read here, so the chase follows whatever value it holds. When it equals the
+	/// PlayerEx is read from PlayerHangisi here, so the chase follows the player. When it equals the
 	/// current x, the previous facing is kept.
 	/// </summary>
 	public void Update()
 	{
+		PlayerEx = PlayerHangisi.transform.position.x;
 		if (PlayerEx > transform.position.x)
 		{
 			KarakterYonu = 1;
