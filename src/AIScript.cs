@@ -33,9 +33,10 @@ public class AIScript : MonoBehaviour
 			KarakterYonu = -1;
 		}
 	
-		// Within 3 units the enemy stops moving, and "Speed" is not set again on these frames.
+		// Within 3 units the enemy stops moving, and "Speed" is set to 0.
 		if (Mathf.Abs( PlayerEx - transform.position.x) <= 3 )
 		{
+			anim.SetFloat ("Speed", 0.0f);
 			return;
 		}
 	

@@ -37,18 +37,18 @@ public class NaturmorForAI : MonoBehaviour {
 			NeKadarNaturdu = 0;
 		}
 	
-		// Facing is measured from this projectile's own position, not from KarakterAksiyon.
-		if (PlayerEx > transform.position.x)
+		// Facing is measured from KarakterAksiyon, so a shot that passes the player keeps its way.
+		if (PlayerEx > KarakterAksiyon.transform.position.x)
 		{
 			KarakterYonu = 1;
 		}
-		else if(PlayerEx < transform.position.x)
+		else if(PlayerEx < KarakterAksiyon.transform.position.x)
 		{
 			KarakterYonu = -1;
 		}
 	
 		// The enemy fires whenever the player is within 8 units. It refires as soon as a shot is
-		// reset, and a shot in flight is turned to face the player.
+		// reset, and a shot in flight is turned to the enemy's facing.
 		if (Mathf.Abs( PlayerEx - transform.position.x) < 8 )
 		{
 			NeYoneNaturuyo = KarakterYonu;

@@ -10,7 +10,7 @@ public class Sicra : MonoBehaviour {
 	public int SicrayisVarMi = 0;
 
 
-	public int SicramaZamanAsimi = 0;
+	public float SicramaZamanAsimi = 0;
 	public int SicramaGecikmesi;
 	
 	public void Update()
@@ -24,11 +24,10 @@ public class Sicra : MonoBehaviour {
 			SicrayisVarMi = 0;
 		}
 	
-		// The cast truncates toward zero. A countdown of 1 minus a deltaTime below 1 becomes 0 in
-		// one frame, so SicramaGecikmesi counts frames, not seconds.
+		// The countdown drops by deltaTime, so SicramaGecikmesi counts seconds, not frames.
 		if(	SicramaZamanAsimi > 0)
 		{
-			SicramaZamanAsimi = (int) (SicramaZamanAsimi - Time.deltaTime);
+			SicramaZamanAsimi = SicramaZamanAsimi - Time.deltaTime;
 		}
 		else if ( SicramaZamanAsimi < 0)
 		{

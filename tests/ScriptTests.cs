@@ -69,13 +69,13 @@ public class ScriptTests
 		Sicra sicra = oyuncu.AddComponent<Sicra>();
 		sicra.SicramaTusu = KeyCode.Space;
 		sicra.SicramaHizi = 5;
-		sicra.SicramaGecikmesi = 2;
+		sicra.SicramaGecikmesi = 1;
 
 		Tuslar(KeyCode.Space);
 		sicra.Update();
 		sicra.FixedUpdate();
 		Assert.Equal(5, govde.velocity.y);
-		Assert.Equal(2, sicra.SicramaZamanAsimi);
+		Assert.Equal(1, sicra.SicramaZamanAsimi);
 
 		govde.velocity = new Vector2();
 		sicra.Update();
@@ -133,14 +133,17 @@ public class ScriptTests
 		natur.PlayerHangisi = oyuncu;
 		natur.KarakterdenDolayliKonumX = 1;
 		natur.NaturFast = 4;
-		natur.Menzil = 3;
+		natur.Menzil = 10;
 
 		natur.Update();
 		Assert.Equal(21, natur.transform.position.x);
 
-		oyuncu.transform.position = new Vector3(15, 0, 0);
+		oyuncu.transform.position = new Vector3(18, 0, 0);
 		natur.Update();
 		Assert.Equal(19, natur.transform.position.x);
+		natur.Update();
+		natur.Update();
+		Assert.Equal(15, natur.transform.position.x);
 	}
 
 	[Fact]
