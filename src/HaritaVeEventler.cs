@@ -34,12 +34,9 @@ public class HaritaVeEventler : MonoBehaviour
         {
             Map1.SetActive(false);
             Map2.SetActive(true);
-            // x and y are written in two separate steps, so both coordinates are reset while z
-            // keeps its value.
+            // Both coordinates are reset while z keeps its value.
             Vector3 konum = transform.position;
             konum.x = baslangicnoktasiX;
-            transform.position = konum;
-            konum = transform.position;
             konum.y = baslangicnoktasiY;
             transform.position = konum;
             tur = 2;

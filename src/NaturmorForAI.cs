@@ -59,8 +59,6 @@ public class NaturmorForAI : MonoBehaviour {
 		{
 			Vector3 baslangicKonumu = transform.position;
 			baslangicKonumu.x = KarakterAksiyon.transform.position.x + KarakterdenDolayliKonumX * KarakterYonu;
-			transform.position = baslangicKonumu;
-			baslangicKonumu = transform.position;
 			baslangicKonumu.y = KarakterAksiyon.transform.position.y + KarakterderDolayliKonumY;
 			transform.position = baslangicKonumu;
 		}
